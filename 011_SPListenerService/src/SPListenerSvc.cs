@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.ServiceModel;
+using System.ServiceModel.Description;
+using System.ServiceModel.Channels;
+using System.Security.Permissions;
+using Microsoft.SharePoint;
+using Resources;
+
+namespace SPListenerService
+{
+    public class SPListenerSvc : IEmployeeInfoSvc
+    {
+        // reads the Sales list in SharePoint and returns its
+        // items as a collection for display.
+        List<Sales> IEmployeeInfoSvc.GetSales()
+        {
+            // Call the collection in SP
+            List<Sales> myCol = new List<Sales>();
+
+            Console.WriteLine("GetSalesData method called...");
+            // insert a call to the collection in SharePoint.
+            using (SPSite oSite = new
+                SPSite("http://salesportal.example"))
+            {
+                // OpenWeb with no argument opens the site's root web; both objects are disposed
+                // when the using blocks end.
+                using (SPWeb oWeb = oSite.OpenWeb())
+                {
+                    // build variable to work with list object
+                    SPList oList = oWeb.Lists["Sales"];
+
+                    // build a query object to cycle through the list
+                    SPQuery oQuery = new SPQuery();
+                    // An empty view sets no filter or ordering, so the query matches every item in
+                    // the list.
+                    oQuery.ViewXml = "<View/>";
+
+                    //build your items collection
+                    SPListItemCollection collItems = oList.GetItems(oQuery);
+
+                    // run through your items collection and add 
+                    // the item to your collection object.
+                    foreach (SPListItem oItem in collItems)
+                    {
+                        Sales s = new Sales();
+
+                        // If any of these fields is empty on an item, ToString on null throws and
+                        // the whole call fails with no partial result.
+                        s.Company = oItem["Title"].ToString();
+                        s.Contact = oItem["Contact"].ToString();
+                        // Sales figures are passed on as text, in the form the list returns them.
+                        s.FY09Sales = oItem["FY09"].ToString();
+                        s.FY10Sales = oItem["FY10"].ToString();
+                        s.FY11Sales = oItem["FY11"].ToString();
+
+                        // Add the object onto the list
+                        myCol.Add(s);
+                      }
+                   }
+                }
+
+            // return the collection    
+            return myCol;
+           }
+        }
+    }

@@ -1,0 +1,12 @@
+using System;
+
+namespace ImageBlobStorage
+{
+    public partial class About : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace ImageBlobStorage.Account
+{
+    public partial class ChangePasswordSuccess : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+    }
+}
