@@ -11,7 +11,7 @@ namespace GetDallasData
         string myAccountKey = "crime.user@mail.example";
         string myUniqueUserId = "YOUR_ACCOUNT_KEY";
 
-        string myDallasURL = "https://api.datamarket.azure.com/Data.ashx/data.gov/Crimes/CityCrime?$filter=State%20eq%20%27Washington%27&$top=100";
+        string myDallasURL = System.Configuration.ConfigurationManager.AppSettings["myDallasURL"] ?? "https://api.datamarket.azure.com/Data.ashx/data.gov/Crimes/CityCrime?$filter=State%20eq%20%27Washington%27&$top=100";
 
         public List<CrimeData> GetCrimeData(string stateFilter)
         {

@@ -4,6 +4,9 @@ using System.Net;
 using System.Xml.Linq;
 namespace WCFServiceWebRole1
 {
+	// Each call gets a new instance, as .NET gives a binding without sessions; the lists below are
+	// filled per call.
+	[System.ServiceModel.ServiceBehavior(InstanceContextMode = System.ServiceModel.InstanceContextMode.PerCall)]
 	public class Service1 : IService1
 	{
 		private List<Customer> myCustomerList = new List<Customer>();
@@ -18,7 +21,7 @@ namespace WCFServiceWebRole1
 
 		private string myUniqueUserId = "<Your Azure DataMarket Key here>";
 
-		private string myDallasURL = "https://api.datamarket.azure.com/Data.ashx/data.gov/Crimes/CityCrime?$filter=State%20eq%20%27Washington%27&$top=100";
+		private string myDallasURL = System.Configuration.ConfigurationManager.AppSettings["myDallasURL"] ?? "https://api.datamarket.azure.com/Data.ashx/data.gov/Crimes/CityCrime?$filter=State%20eq%20%27Washington%27&$top=100";
 
 		/// <summary>
 		/// Returns six slots in a fixed order: ID, title, first name, last name, email and phone.
