@@ -59,6 +59,7 @@ role service1 $W/WCFServiceWebRole1/bin/WCFServiceWebRole1.dll $W/WCFServiceWebR
 role forwarder $W/ForwarderServiceWebRole/bin/ForwarderServiceWebRole.dll $W/ForwarderServiceWebRole/ServiceConfiguration.cscfg
 site dallas 7833 012_GetDallasData/src
 role images 013_ImageBlobStorage/src/bin/ImageBlobStorage.dll 013_ImageBlobStorage/src/ServiceConfiguration.cscfg
+site sharepoint 8080 stubs/SharePointSite
 echo "}" >> run/nginx.conf
 nginx -c $ROOT/run/nginx.conf -e $ROOT/run/nginx.log
 
@@ -71,7 +72,7 @@ wait_for() {
 }
 ok=0
 for url in http://localhost:8081/Service1.svc http://localhost:7833/DallasCrimeData.svc \
-           http://localhost:8091/GetCustomers.svc; do
+           http://localhost:8091/GetCustomers.svc http://localhost:8080/default.aspx; do
   wait_for $url || ok=1
 done
 [ $ok = 0 ] && echo "start.sh: all started (logs in run/)"

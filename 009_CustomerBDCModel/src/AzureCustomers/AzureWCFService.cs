@@ -9,7 +9,7 @@ namespace CustomerBDCModel.AzureCustomers
     public class CustomerEntityService
     {
         /// <summary>
-        /// Opens a fresh client on each call to the fixed service address and maps the first
+        /// Opens a fresh client on each call to the service address (the CustomersServiceUrl setting) and maps the first
         /// customer the service returns for id.
         /// </summary>
         public static CustomerEntity ReadItem(string id)
@@ -18,7 +18,7 @@ namespace CustomerBDCModel.AzureCustomers
             BasicHttpBinding basicBinding = new BasicHttpBinding();
 
             //Url to Azure WCF service
-            UriBuilder builder = new UriBuilder("http://customers-service.example/GetCustomers.svc"); CustomerDataFromAzure.GetCustomersClient client = new CustomerDataFromAzure.GetCustomersClient(
+            UriBuilder builder = new UriBuilder(System.Configuration.ConfigurationManager.AppSettings["CustomersServiceUrl"] ?? "http://customers-service.example/GetCustomers.svc"); CustomerDataFromAzure.GetCustomersClient client = new CustomerDataFromAzure.GetCustomersClient(
                 basicBinding,
                 new EndpointAddress(builder.Uri));
 
@@ -47,7 +47,7 @@ namespace CustomerBDCModel.AzureCustomers
             BasicHttpBinding basicBinding = new BasicHttpBinding();
 
             //Url to Azure WCF service
-            UriBuilder builder = new UriBuilder("http://customers-service.example/GetCustomers.svc"); CustomerDataFromAzure.GetCustomersClient client = new CustomerDataFromAzure.GetCustomersClient(
+            UriBuilder builder = new UriBuilder(System.Configuration.ConfigurationManager.AppSettings["CustomersServiceUrl"] ?? "http://customers-service.example/GetCustomers.svc"); CustomerDataFromAzure.GetCustomersClient client = new CustomerDataFromAzure.GetCustomersClient(
                 basicBinding,
                 new EndpointAddress(builder.Uri));
 
