@@ -52,10 +52,12 @@ http {
   client_body_temp_path $ROOT/run;
   client_max_body_size 20m;
 CONF
+background sales-service mono $ROOT/011_SPListenerService/bin/Debug/SPListenerService.exe
 background replacement-servers mono $ROOT/stubs/ReplacementServers/bin/Debug/ReplacementServers.exe
 W=016_WCFServiceWebRole1/src
 site service1 8081 $W/WCFServiceWebRole1
 role service1 $W/WCFServiceWebRole1/bin/WCFServiceWebRole1.dll $W/WCFServiceWebRole1/ServiceConfiguration.cscfg
+site forwarder 8082 $W/ForwarderServiceWebRole
 role forwarder $W/ForwarderServiceWebRole/bin/ForwarderServiceWebRole.dll $W/ForwarderServiceWebRole/ServiceConfiguration.cscfg
 site dallas 7833 012_GetDallasData/src
 role images 013_ImageBlobStorage/src/bin/ImageBlobStorage.dll 013_ImageBlobStorage/src/ServiceConfiguration.cscfg
@@ -72,7 +74,8 @@ wait_for() {
 }
 ok=0
 for url in http://localhost:8081/Service1.svc http://localhost:7833/DallasCrimeData.svc \
-           http://localhost:8091/GetCustomers.svc http://localhost:8080/default.aspx; do
+           http://localhost:8091/GetCustomers.svc http://localhost:8080/default.aspx \
+           http://localhost:8082/CloudToOnPremForwarder.svc http://localhost:8092/SharePointCallingService.svc; do
   wait_for $url || ok=1
 done
 [ $ok = 0 ] && echo "start.sh: all started (logs in run/)"

@@ -9,8 +9,18 @@ using Resources;
 
 namespace SPListenerService
 {
-    public class SPListenerSvc : IEmployeeInfoSvc
+    public class SPListenerSvc : IEmployeeInfoSvc, Shared.IEmployeeInfoSvc
     {
+        // The same list as GetSales, in the contract that the cloud forwarder calls through the
+        // relay.
+        List<Shared.Sales> Shared.IEmployeeInfoSvc.GetEmployees()
+        {
+            return ((IEmployeeInfoSvc)this).GetSales().ConvertAll(s => new Shared.Sales
+            {
+                Company = s.Company, Contact = s.Contact, FY09Sales = s.FY09Sales, FY10Sales = s.FY10Sales, FY11Sales = s.FY11Sales
+            });
+        }
+
         // reads the Sales list in SharePoint and returns its
         // items as a collection for display.
         List<Sales> IEmployeeInfoSvc.GetSales()
