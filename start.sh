@@ -52,6 +52,10 @@ http {
   client_body_temp_path $ROOT/run;
   client_max_body_size 20m;
 CONF
+background azurite $ROOT/stubs/azurite/node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort 10000 \
+  --location $ROOT/run/azurite --skipApiVersionCheck --loose
+mkdir -p 013_ImageBlobStorage/src/App_Data
+sqlite3 013_ImageBlobStorage/src/App_Data/membership.db < 013_ImageBlobStorage/src/Schema/Membership.sql
 background sales-service mono $ROOT/011_SPListenerService/bin/Debug/SPListenerService.exe
 background replacement-servers mono $ROOT/stubs/ReplacementServers/bin/Debug/ReplacementServers.exe
 W=016_WCFServiceWebRole1/src
@@ -60,6 +64,7 @@ role service1 $W/WCFServiceWebRole1/bin/WCFServiceWebRole1.dll $W/WCFServiceWebR
 site forwarder 8082 $W/ForwarderServiceWebRole
 role forwarder $W/ForwarderServiceWebRole/bin/ForwarderServiceWebRole.dll $W/ForwarderServiceWebRole/ServiceConfiguration.cscfg
 site dallas 7833 012_GetDallasData/src
+site images 8083 013_ImageBlobStorage/src
 role images 013_ImageBlobStorage/src/bin/ImageBlobStorage.dll 013_ImageBlobStorage/src/ServiceConfiguration.cscfg
 site sharepoint 8080 stubs/SharePointSite
 echo "}" >> run/nginx.conf
@@ -74,7 +79,7 @@ wait_for() {
 }
 ok=0
 for url in http://localhost:8081/Service1.svc http://localhost:7833/DallasCrimeData.svc \
-           http://localhost:8091/GetCustomers.svc http://localhost:8080/default.aspx \
+           http://localhost:8091/GetCustomers.svc http://localhost:8080/default.aspx http://localhost:8083/Default.aspx \
            http://localhost:8082/CloudToOnPremForwarder.svc http://localhost:8092/SharePointCallingService.svc; do
   wait_for $url || ok=1
 done
