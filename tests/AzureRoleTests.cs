@@ -112,9 +112,17 @@ namespace Tests
             }
         }
 
+        /// <summary>The next lines that the process prints, waiting for them 30 seconds at most.</summary>
         private static string[] Lines(Process process, int count)
         {
-            return Enumerable.Range(0, count).Select(i => process.StandardOutput.ReadLine()).ToArray();
+            System.Threading.Tasks.Task<string[]> read = System.Threading.Tasks.Task.Run(() =>
+                Enumerable.Range(0, count).Select(i => process.StandardOutput.ReadLine()).ToArray());
+            if (!read.Wait(TimeSpan.FromSeconds(30)))
+            {
+                process.Kill();
+                Assert.Fail("The role host printed fewer than " + count + " lines");
+            }
+            return read.Result;
         }
     }
 }
