@@ -62,6 +62,22 @@ namespace Tests
             }, file, contentType);
         }
 
+        static string Register(Browser browser, string page, string user, string password)
+        {
+            return browser.Post(page, new Dictionary<string, string>
+            {
+                { "UserName", user }, { "Password", password }, { "ConfirmPassword", password }, { "Email", user + "@mail.example" }, { "StepNextButtonButton", "Create User" }
+            });
+        }
+
+        static string LogIn(Browser browser, string user, string password)
+        {
+            return browser.Post("Account/Login.aspx", new Dictionary<string, string>
+            {
+                { "UserName", user }, { "Password", password }, { "LoginButton", "Log In" }
+            });
+        }
+
         static string[][] Images(string html)
         {
             return SharePointSiteTests.Rows(html, "ctl00_MainContent_imageList").Skip(1)
@@ -121,20 +137,13 @@ namespace Tests
         {
             string user = "user" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Browser first = new Browser();
-            string registered = first.Post("Account/Register.aspx?ReturnUrl=%2fAbout.aspx", new Dictionary<string, string>
-            {
-                { "UserName", user }, { "Password", "secret1" }, { "ConfirmPassword", "secret1" }, { "Email", user + "@mail.example" }, { "StepNextButtonButton", "Create User" }
-            });
+            string registered = Register(first, "Account/Register.aspx?ReturnUrl=%2fAbout.aspx", user, "secret1");
             Assert.Equal(Site + "About.aspx", first.Url);
             Assert.Contains(">" + user + "</span>", registered);
 
             Browser second = new Browser();
-            Func<string, string> logIn = password => second.Post("Account/Login.aspx", new Dictionary<string, string>
-            {
-                { "UserName", user }, { "Password", password }, { "LoginButton", "Log In" }
-            });
-            Assert.Contains("Your login attempt was not successful", logIn("wrong1"));
-            Assert.Contains(">" + user + "</span>", logIn("secret1"));
+            Assert.Contains("Your login attempt was not successful", LogIn(second, user, "wrong1"));
+            Assert.Contains(">" + user + "</span>", LogIn(second, user, "secret1"));
 
             string changed = second.Post("Account/ChangePassword.aspx", new Dictionary<string, string>
             {
@@ -142,10 +151,7 @@ namespace Tests
             });
             Assert.Contains("Your password has been changed successfully.", second.Post("Account/ChangePassword.aspx",
                 new Dictionary<string, string> { { "ContinuePushButton", "Continue" } }, shown: changed));
-            Assert.Contains("Your login attempt was not successful", new Browser().Post("Account/Login.aspx", new Dictionary<string, string>
-            {
-                { "UserName", user }, { "Password", "secret1" }, { "LoginButton", "Log In" }
-            }));
+            Assert.Contains("Your login attempt was not successful", LogIn(new Browser(), user, "secret1"));
             Assert.Contains("<h2>About</h2>", second.Get("About.aspx"));
         }
 
@@ -155,17 +161,11 @@ namespace Tests
             string user = "short" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Browser browser = new Browser();
 
-            string html = browser.Post("Account/Register.aspx", new Dictionary<string, string>
-            {
-                { "UserName", user }, { "Password", "abc12" }, { "ConfirmPassword", "abc12" }, { "Email", user + "@mail.example" }, { "StepNextButtonButton", "Create User" }
-            });
+            string html = Register(browser, "Account/Register.aspx", user, "abc12");
 
             Assert.Equal(Site + "Account/Register.aspx", browser.Url);
             Assert.Contains("Passwords are required to be a minimum of 6 characters in length.", html);
-            Assert.Contains("Your login attempt was not successful", browser.Post("Account/Login.aspx", new Dictionary<string, string>
-            {
-                { "UserName", user }, { "Password", "abc12" }, { "LoginButton", "Log In" }
-            }));
+            Assert.Contains("Your login attempt was not successful", LogIn(browser, user, "abc12"));
         }
     }
 }

@@ -104,19 +104,12 @@ namespace Microsoft.WindowsAzure.Diagnostics
 
     public class DiagnosticMonitor
     {
-        private DiagnosticMonitor(string connectionString)
-        {
-            ConnectionString = connectionString;
-        }
-
-        internal string ConnectionString { get; private set; }
-
         /// <summary>Starts collecting into the storage account that the named setting holds.</summary>
         public static DiagnosticMonitor Start(string diagnosticsStorageAccountConfigurationSettingName)
         {
             string connectionString = RoleEnvironment.GetConfigurationSettingValue(diagnosticsStorageAccountConfigurationSettingName);
             Console.WriteLine("Diagnostics: collecting to " + connectionString);
-            return new DiagnosticMonitor(connectionString);
+            return new DiagnosticMonitor();
         }
     }
 }
