@@ -62,14 +62,15 @@ namespace Tests
         }
 
         [Fact]
-        public void CrimeDataOfBothServicesIsTheWashingtonRowsOfTheFeed()
+        public void CrimeDataIsTheFeedsRowsOfTheStateAskedFor()
         {
             MortgateWebPart.AzureService.CrimeData[] service1 = Service1Soap().getCrimeData();
             DallasCrimeDataWebPart.DallasCrimeDataSvc.DallasCrimeDataClient dallas = new DallasCrimeDataWebPart.DallasCrimeDataSvc.DallasCrimeDataClient(
                 new BasicHttpBinding(), new EndpointAddress("http://localhost:7833/DallasCrimeData.svc"));
 
             Assert.Equal(new[] { "Seattle", "Spokane", "Tacoma" }, service1.Select(c => c.City));
-            Assert.Equal(new[] { "Seattle", "Spokane", "Tacoma" }, dallas.GetCrimeData(null).Select(c => c.City));
+            Assert.Equal(new[] { "Seattle", "Spokane", "Tacoma" }, dallas.GetCrimeData("Washington").Select(c => c.City));
+            Assert.Equal(new[] { "Portland" }, dallas.GetCrimeData("Oregon").Select(c => c.City));
             Assert.Equal("35617", service1[0].PropertyCrime);
         }
 

@@ -101,6 +101,9 @@ namespace Tests
             HttpResponseMessage image = new HttpClient().GetAsync(lake[0]).Result;
             Assert.Equal("image/png", image.Content.Headers.ContentType.MediaType);
             Assert.Equal(new byte[] { 1, 2, 3, 4 }, image.Content.ReadAsByteArrayAsync().Result);
+
+            Upload(browser, "none" + stamp, "Other", null, null);
+            Assert.DoesNotContain(Images(browser.Get("Default.aspx")), i => i[1] == "none" + stamp);
         }
 
         [Fact]
@@ -140,6 +143,9 @@ namespace Tests
             string registered = Register(first, "Account/Register.aspx?ReturnUrl=%2fAbout.aspx", user, "secret1");
             Assert.Equal(Site + "About.aspx", first.Url);
             Assert.Contains(">" + user + "</span>", registered);
+            Browser elsewhere = new Browser();
+            Register(elsewhere, "Account/Register.aspx?ReturnUrl=http%3a%2f%2foutside.example%2f", user + "b", "secret1");
+            Assert.Equal(Site, elsewhere.Url);
 
             Browser second = new Browser();
             Assert.Contains("Your login attempt was not successful", LogIn(second, user, "wrong1"));

@@ -53,7 +53,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AnItemWithAnEmptyFieldFailsGetSalesAndOtherValuesPassAsWritten()
+        public void AnEmptyFieldPassesAsEmptyAndOtherValuesPassAsWritten()
         {
             string list = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sales-list.tsv");
             Resources.IEmployeeInfoSvc service = new SPListenerService.SPListenerSvc();
@@ -62,7 +62,7 @@ namespace Tests
             Assert.Equal(new[] { "A & B|Jo Li| 1.5e3|n/a|-7" }, service.GetSales().Select(s => string.Join("|", s.Company, s.Contact, s.FY09Sales, s.FY10Sales, s.FY11Sales)));
 
             File.WriteAllText(list, "Title\tContact\tFY09\tFY10\tFY11\nA & B\tJo Li\t1\t2\t3\nC\t\t4\t5\t6\n");
-            Assert.Throws<NullReferenceException>(() => service.GetSales());
+            Assert.Equal(new[] { "A & B|Jo Li|1|2|3", "C||4|5|6" }, service.GetSales().Select(s => string.Join("|", s.Company, s.Contact, s.FY09Sales, s.FY10Sales, s.FY11Sales)));
         }
     }
 }

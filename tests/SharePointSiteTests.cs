@@ -61,7 +61,7 @@ namespace Tests
         {
             string[][] rows = Rows(PostBack(Portal, new NameValueCollection { { "crime$ctl00$btnGetData", "Get Crime Data" } }), "crime_ctl00_datagrdDallasData");
 
-            Assert.Equal(new[] { "Seattle", "Spokane", "Tacoma" }, rows.Skip(1).Select(r => r[0]));
+            Assert.Equal(new[] { "Seattle", "Spokane", "Tacoma", "Portland", "Dallas" }, rows.Skip(1).Select(r => r[0]));
             Assert.Equal(new[] { "Seattle", "2008", "591833", "3718", "1499", "35617", "6512" }, rows[1]);
         }
 
@@ -95,12 +95,16 @@ namespace Tests
         }
 
         [Fact]
-        public void ReadListPassesNullFieldsOnAsNull()
+        public void ReadListAndReadItemPassNullFieldsOnAsNullAndAnIdThatNoOneHasIsNotFound()
         {
             CustomerEntity cleo = CustomerEntityService.ReadList().Single(c => c.Identifier1 == "3");
+            CustomerEntity item = CustomerEntityService.ReadItem("3");
 
             Assert.Null(cleo.custEmail);
             Assert.Equal("425-555-0143", cleo.custPhone);
+            Assert.Null(item.custEmail);
+            Assert.Equal("Cleo", item.custFirstName);
+            Assert.Null(CustomerEntityService.ReadItem("99"));
         }
 
         [Theory]

@@ -51,18 +51,18 @@ namespace Bing_LOB_UI
         /// </summary>
         private void GetSPListData()
         {
-            using (clientContext = new ClientContext("http://stores-portal.example"))               
-            {
-                web = clientContext.Web;
-                clientContext.Load(web);
-                List targetList = web.Lists.GetByTitle("Stores_From_Azure");
-                CamlQuery query = new CamlQuery();
-                ListItemCollection targetListItems = targetList.GetItems(query);
-                bcsStoreList = clientContext.LoadQuery(targetListItems);
-                // The callbacks run on a background thread, so each one marshals back to the UI
-                // thread before touching controls.
-                clientContext.ExecuteQueryAsync(OnStoresRequestSucceeded, OnRequestFailed);
-            }
+            // The context is kept, not disposed here: the request is still pending when
+            // ExecuteQueryAsync returns.
+            clientContext = new ClientContext("http://stores-portal.example");
+            web = clientContext.Web;
+            clientContext.Load(web);
+            List targetList = web.Lists.GetByTitle("Stores_From_Azure");
+            CamlQuery query = new CamlQuery();
+            ListItemCollection targetListItems = targetList.GetItems(query);
+            bcsStoreList = clientContext.LoadQuery(targetListItems);
+            // The callbacks run on a background thread, so each one marshals back to the UI
+            // thread before touching controls.
+            clientContext.ExecuteQueryAsync(OnStoresRequestSucceeded, OnRequestFailed);
         }
 
         private void OnStoresRequestSucceeded(object sender, ClientRequestSucceededEventArgs e)

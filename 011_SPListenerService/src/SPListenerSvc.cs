@@ -55,14 +55,13 @@ namespace SPListenerService
                     {
                         Sales s = new Sales();
 
-                        // If any of these fields is empty on an item, ToString on null throws and
-                        // the whole call fails with no partial result.
-                        s.Company = oItem["Title"].ToString();
-                        s.Contact = oItem["Contact"].ToString();
+                        // A field that is empty on an item is passed on as an empty string.
+                        s.Company = Convert.ToString(oItem["Title"]);
+                        s.Contact = Convert.ToString(oItem["Contact"]);
                         // Sales figures are passed on as text, in the form the list returns them.
-                        s.FY09Sales = oItem["FY09"].ToString();
-                        s.FY10Sales = oItem["FY10"].ToString();
-                        s.FY11Sales = oItem["FY11"].ToString();
+                        s.FY09Sales = Convert.ToString(oItem["FY09"]);
+                        s.FY10Sales = Convert.ToString(oItem["FY10"]);
+                        s.FY11Sales = Convert.ToString(oItem["FY11"]);
 
                         // Add the object onto the list
                         myCol.Add(s);

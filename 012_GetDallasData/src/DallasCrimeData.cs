@@ -11,12 +11,15 @@ namespace GetDallasData
         string myAccountKey = "crime.user@mail.example";
         string myUniqueUserId = "YOUR_ACCOUNT_KEY";
 
-        string myDallasURL = System.Configuration.ConfigurationManager.AppSettings["myDallasURL"] ?? "https://api.datamarket.azure.com/Data.ashx/data.gov/Crimes/CityCrime?$filter=State%20eq%20%27Washington%27&$top=100";
+        string myDallasURL = System.Configuration.ConfigurationManager.AppSettings["myDallasURL"] ?? "https://api.datamarket.azure.com/Data.ashx/data.gov/Crimes/CityCrime";
 
+        // at most 100 rows of the state asked for; a null or empty state asks for every state
         public List<CrimeData> GetCrimeData(string stateFilter)
         {
             List<CrimeData> crimeData = new List<CrimeData>();
-            WebRequest request = WebRequest.Create(myDallasURL);
+            // an OData string literal doubles its quotes
+            string filter = string.IsNullOrEmpty(stateFilter) ? "" : "$filter=" + System.Uri.EscapeDataString("State eq '" + stateFilter.Replace("'", "''") + "'") + "&";
+            WebRequest request = WebRequest.Create(myDallasURL + "?" + filter + "$top=100");
             request.Credentials = new NetworkCredential(myAccountKey, myUniqueUserId);
 
             using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())

@@ -129,6 +129,10 @@ namespace ImageBlobStorage
         // event handler for the lnkbtnSubmitImage Click event
         protected void lnkbtnSubmitImage_Click(object sender, EventArgs e)
         {
+            // no file was chosen: nothing to put in the container
+            if (!imageUploadControl.HasFile)
+                return;
+
             // get the current submission Data and time
             submissionDateTime  = GetCurrentDateTime();
 

@@ -22,24 +22,35 @@ namespace CustomerBDCModel.AzureCustomers
                 basicBinding,
                 new EndpointAddress(builder.Uri));
 
-            // Throws FormatException if id is not an integer and OverflowException if it is out of
-            // Int32 range; this happens before any field is mapped.
-            CustomerDataFromAzure.Customer[] c = client.getACustomer(int.Parse(id));
-            CustomerEntity item = new CustomerEntity();
+            try
+            {
+                // Throws FormatException if id is not an integer and OverflowException if it is out of
+                // Int32 range; this happens before any field is mapped.
+                CustomerDataFromAzure.Customer[] c = client.getACustomer(int.Parse(id));
+                // An empty reply means that no customer has this id: not found.
+                if (c.Length == 0)
+                    return null;
+                CustomerEntity item = new CustomerEntity();
 
-            // Only the first element is used, so an empty reply throws IndexOutOfRangeException
-            // and a null field throws NullReferenceException on ToString.
-            item.Identifier1 = c[0].custID.ToString();
-            item.custTitle = c[0].custTitle.ToString();
-            item.custFirstName = c[0].custFirstName.ToString();
-            item.custLastName = c[0].custLastName.ToString();
-            item.custEmail = c[0].custEmail.ToString();
-            item.custPhone = c[0].custPhone.ToString();
+                // Only the first element is used; as in ReadList, null fields pass through as null.
+                item.Identifier1 = c[0].custID;
+                item.custTitle = c[0].custTitle;
+                item.custFirstName = c[0].custFirstName;
+                item.custLastName = c[0].custLastName;
+                item.custEmail = c[0].custEmail;
+                item.custPhone = c[0].custPhone;
 
-            // Close runs only when every step above succeeds; any exception leaves the client
-            // open.
-            client.Close();
-            return item;
+                return item;
+            }
+            finally
+            {
+                // The client is released whether or not the call succeeded; a faulted one can
+                // only be aborted.
+                if (client.State == CommunicationState.Faulted)
+                    client.Abort();
+                else
+                    client.Close();
+            }
         }
         public static List<CustomerEntity> ReadList()
         {
@@ -51,27 +62,35 @@ namespace CustomerBDCModel.AzureCustomers
                 basicBinding,
                 new EndpointAddress(builder.Uri));
 
-            // Create a Customer List
-            CustomerDataFromAzure.Customer[] c = client.getAllCustomers();
-            List<CustomerEntity> result = new List<CustomerEntity>();
-
-            // A null array from the service throws here; an empty array gives an empty list.
-            foreach (CustomerDataFromAzure.Customer cust in c)
+            try
             {
-                CustomerEntity item = new CustomerEntity();
+                // Create a Customer List
+                CustomerDataFromAzure.Customer[] c = client.getAllCustomers();
+                List<CustomerEntity> result = new List<CustomerEntity>();
 
-                // Unlike ReadItem, these copy strings as they are, so null fields pass through as
-                // null.
-                item.Identifier1 = cust.custID;
-                item.custTitle = cust.custTitle;
-                item.custFirstName = cust.custFirstName;
-                item.custLastName = cust.custLastName;
-                item.custEmail = cust.custEmail;
-                item.custPhone = cust.custPhone;
-                result.Add(item);
+                // A null array from the service throws here; an empty array gives an empty list.
+                foreach (CustomerDataFromAzure.Customer cust in c)
+                {
+                    CustomerEntity item = new CustomerEntity();
+
+                    // These copy strings as they are, so null fields pass through as null.
+                    item.Identifier1 = cust.custID;
+                    item.custTitle = cust.custTitle;
+                    item.custFirstName = cust.custFirstName;
+                    item.custLastName = cust.custLastName;
+                    item.custEmail = cust.custEmail;
+                    item.custPhone = cust.custPhone;
+                    result.Add(item);
+                }
+                return result;
             }
-            client.Close();
-            return result;
+            finally
+            {
+                if (client.State == CommunicationState.Faulted)
+                    client.Abort();
+                else
+                    client.Close();
+            }
 
         }
         public int GetCreditScore()

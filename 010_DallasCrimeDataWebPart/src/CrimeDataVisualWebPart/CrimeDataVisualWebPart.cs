@@ -71,10 +71,6 @@ namespace DallasCrimeDataWebPart.CrimeDataVisualWebPart
             // call the SOAP function
             DallasCrimeDataSvc.DallasCrimeDataClient Client = new DallasCrimeDataSvc.DallasCrimeDataClient(binding, 
                 new System.ServiceModel.EndpointAddress(endpoint.Uri));
-            // Passing null asks the service for every row with no state filter; the call blocks
-            // the postback until the reply arrives or the binding's timeout throws.
-            var returnVal = Client.GetCrimeData(null);
-
             // convert CrimeData objects to the ReturnCrimeData class
             // moving to a different class to avoid conflicts with SOAP
             // object reference caching and to gain the flexibility of
@@ -83,25 +79,37 @@ namespace DallasCrimeDataWebPart.CrimeDataVisualWebPart
             // display logic as this is the display web part, not the
             // web service.
             var prettyCrimeData = new System.Collections.Generic.List<ReturnCrimeData>();
-            // A null array from the service would throw here, before Close and before the grid is
-            // bound.
-            foreach (DallasCrimeDataSvc.CrimeData crimeData in returnVal)
+            try
             {
-                ReturnCrimeData returnCrime = new ReturnCrimeData();
-                returnCrime.City = crimeData.City;
-                returnCrime.Year = crimeData.Year;
-                returnCrime.Population = crimeData.Population;
-                returnCrime.ViolentCrime = crimeData.ViolentCrime;
-                returnCrime.Robbery = crimeData.Robbery;
-                returnCrime.PropertyCrime = crimeData.PropertyCrime;
-                returnCrime.Burglary = crimeData.Burglary;
-                // Copying into plain objects keeps the grid independent of the generated proxy
-                // type and its change notifications.
-                prettyCrimeData.Add(returnCrime);
-            }
+                // Passing null asks the service for every row with no state filter; the call blocks
+                // the postback until the reply arrives or the binding's timeout throws.
+                var returnVal = Client.GetCrimeData(null);
 
-            // close connection to SOAP
-            Client.Close();
+                // A null array from the service would throw here, before the grid is bound.
+                foreach (DallasCrimeDataSvc.CrimeData crimeData in returnVal)
+                {
+                    ReturnCrimeData returnCrime = new ReturnCrimeData();
+                    returnCrime.City = crimeData.City;
+                    returnCrime.Year = crimeData.Year;
+                    returnCrime.Population = crimeData.Population;
+                    returnCrime.ViolentCrime = crimeData.ViolentCrime;
+                    returnCrime.Robbery = crimeData.Robbery;
+                    returnCrime.PropertyCrime = crimeData.PropertyCrime;
+                    returnCrime.Burglary = crimeData.Burglary;
+                    // Copying into plain objects keeps the grid independent of the generated proxy
+                    // type and its change notifications.
+                    prettyCrimeData.Add(returnCrime);
+                }
+
+                // close connection to SOAP
+                Client.Close();
+            }
+            catch
+            {
+                // a call that timed out, faulted or gave no array leaves the client to be aborted
+                Client.Abort();
+                throw;
+            }
 
             // bind data source to the GridView
             datagrdDallasData.DataSource = prettyCrimeData;

@@ -9,7 +9,11 @@ namespace ImageBlobStorage.Account
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            RegisterUser.ContinueDestinationPageUrl = Request.QueryString["ReturnUrl"];
+            string returnUrl = Request.QueryString["ReturnUrl"];
+            // only a path on this site: an address with a host of its own would take the new user elsewhere
+            if (returnUrl != null && (!returnUrl.StartsWith("/") || returnUrl.StartsWith("//") || returnUrl.StartsWith("/\\")))
+                returnUrl = null;
+            RegisterUser.ContinueDestinationPageUrl = returnUrl;
         }
 
 		// fires after user has been successfully added to our site's

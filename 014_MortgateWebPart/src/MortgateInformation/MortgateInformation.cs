@@ -67,6 +67,7 @@ namespace MortgateWebPart.MortgateInformation
             Service1Client mortgageRateData = new Service1Client();
             //this returns the data that was available on the azure instance
             returnMortgateData = mortgageRateData.getDailyInterestRate();
+            mortgageRateData.Close();
 
             //this assumes a base rate that must be added in order to create the projected rates.
             Double baseRate = 0.13;

@@ -66,20 +66,29 @@ namespace ForwarderServiceWebRole
           //Create a Channel Object
           IEmployeeInfoChannel channelObj = channelFactory.CreateChannel();
             
-
-          //Open the channel
-         // We create a channel that acts as a Service Proxy
-          channelObj.Open();
+          try
+          {
+              //Open the channel
+             // We create a channel that acts as a Service Proxy
+              channelObj.Open();
           
-            // Call Service Node
-            List<Sales> emp = channelObj.GetEmployees();
+              // Call Service Node
+              List<Sales> emp = channelObj.GetEmployees();
            
 
-            // Close is reached only when the call succeeds; an exception from Open or GetEmployees
-            // skips it and leaves the channel and factory open.
-            channelObj.Close();
+              // The channel and its factory are closed after each call; an exception from Open or
+              // GetEmployees aborts both.
+              channelObj.Close();
+              channelFactory.Close();
 
-            return emp;
+              return emp;
+          }
+          catch
+          {
+              channelObj.Abort();
+              channelFactory.Abort();
+              throw;
+          }
 
         }
 

@@ -130,9 +130,11 @@ namespace WCFServiceWebRole1
 			webRequest.Credentials = new NetworkCredential(myAccountKey, myUniqueUserId);
 			// GetResponse throws a WebException on an error status or a network failure, and
 			// nothing here catches it.
-			HttpWebResponse httpWebResponse = (HttpWebResponse)webRequest.GetResponse();
-			System.IO.Stream responseStream = httpWebResponse.GetResponseStream();
-			System.IO.StreamReader streamReader = new System.IO.StreamReader(responseStream);
+			// The response, its stream and the reader are disposed when the method is left, also
+			// when reading or parsing throws.
+			using HttpWebResponse httpWebResponse = (HttpWebResponse)webRequest.GetResponse();
+			using System.IO.Stream responseStream = httpWebResponse.GetResponseStream();
+			using System.IO.StreamReader streamReader = new System.IO.StreamReader(responseStream);
 			string xml = streamReader.ReadToEnd();
 			XDocument xDocument = XDocument.Parse(xml);
 			// The Atom namespace holds the entry and content elements, the metadata namespace
@@ -172,8 +174,6 @@ namespace WCFServiceWebRole1
 				// whatever that field already held.
 				listOfCrimesInWashington.Add(item);
 			}
-			// The streams are closed only on the success path. An exception thrown earlier leaves
-			// them open.
 			streamReader.Close();
 			responseStream.Close();
 			httpWebResponse.Close();
