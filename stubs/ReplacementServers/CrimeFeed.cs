@@ -1,7 +1,7 @@
 // Replacement for the data marketplace's city crime feed (Data.ashx/data.gov/Crimes/CityCrime):
 // serves that path as an OData Atom feed computed from CityCrime.tsv (first line: the column
-// names, State among them), honouring $filter=State eq '...' and $top. It asks for Basic
-// credentials and takes any (a sign-in stand-in).
+// names, State among them), honouring $filter=State eq '...' (a quote in the state doubled) and
+// $top. It asks for Basic credentials and takes any (a sign-in stand-in).
 using System;
 using System.IO;
 using System.Linq;
@@ -49,11 +49,11 @@ namespace ReplacementServers
             var rows = lines.Skip(1).Select(l => l.Split('\t'));
             if (!string.IsNullOrEmpty(filter))
             {
-                Match state = Regex.Match(filter, @"^\s*State\s+eq\s+'([^']*)'\s*$");
+                Match state = Regex.Match(filter, @"^\s*State\s+eq\s+'((?:[^']|'')*)'\s*$");
                 if (!state.Success)
                     throw new FormatException("Only $filter=State eq '...' is served");
                 int column = Array.IndexOf(columns, "State");
-                rows = rows.Where(r => r[column] == state.Groups[1].Value);
+                rows = rows.Where(r => r[column] == state.Groups[1].Value.Replace("''", "'"));
             }
             if (!string.IsNullOrEmpty(top))
                 rows = rows.Take(int.Parse(top));
