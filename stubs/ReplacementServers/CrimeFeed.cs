@@ -22,11 +22,17 @@ namespace ReplacementServers
         {
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(prefix);
-            listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
             listener.Start();
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
+                if (context.Request.Headers["Authorization"] == null)
+                {
+                    context.Response.StatusCode = 401;
+                    context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"CityCrime\"");
+                    context.Response.Close();
+                    continue;
+                }
                 try
                 {
                     byte[] body = Encoding.UTF8.GetBytes(Feed(dataFile, context.Request.QueryString["$filter"], context.Request.QueryString["$top"]).ToString());
