@@ -17,9 +17,9 @@ namespace WCFServiceWebRole1
 
 		private List<CrimeData> listOfCrimesInWashington = new List<CrimeData>();
 
-		private string myAccountKey = "<Your Live ID here>";
+		private string myUniqueUserId = "<Your Live ID here>";
 
-		private string myUniqueUserId = "<Your Azure DataMarket Key here>";
+		private string myAccountKey = "<Your Azure DataMarket Key here>";
 
 		private string myDallasURL = System.Configuration.ConfigurationManager.AppSettings["myDallasURL"] ?? "https://api.datamarket.azure.com/Data.ashx/data.gov/Crimes/CityCrime?$filter=State%20eq%20%27Washington%27&$top=100";
 
@@ -32,21 +32,20 @@ namespace WCFServiceWebRole1
 			generateCustomerData();
 			// If no customer matches, all six slots stay null and an empty result is returned
 			// rather than an error.
-			string[] array = new string[6];
-			Customer[] array2 = myCustomerList.Where((Customer customer) => customer.tempCustID == strCustID).ToArray();
-			Customer[] array3 = array2;
+			string[] customerFields = new string[6];
+			Customer[] matchingCustomers = myCustomerList.Where((Customer customer) => customer.tempCustID == strCustID).ToArray();
 			// If several customers share the ID, each one overwrites the slots, so the last match
 			// is what gets returned.
-			foreach (Customer customer in array3)
+			foreach (Customer customer in matchingCustomers)
 			{
-				array[0] = customer.tempCustID;
-				array[1] = customer.tempCustTitle;
-				array[2] = customer.tempCustFirstName;
-				array[3] = customer.tempCustLastName;
-				array[4] = customer.tempCustEmail;
-				array[5] = customer.tempCustPhone;
+				customerFields[0] = customer.tempCustID;
+				customerFields[1] = customer.tempCustTitle;
+				customerFields[2] = customer.tempCustFirstName;
+				customerFields[3] = customer.tempCustLastName;
+				customerFields[4] = customer.tempCustEmail;
+				customerFields[5] = customer.tempCustPhone;
 			}
-			return array;
+			return customerFields;
 		}
 
 		/// <summary>
@@ -57,19 +56,18 @@ namespace WCFServiceWebRole1
 		{
 			generateCustomerData();
 			List<Customer> list = new List<Customer>();
-			Customer[] array = (from customer in myCustomerList
+			Customer[] customers = (from customer in myCustomerList
 			select customer).ToArray();
-			Customer[] array2 = array;
-			foreach (Customer customer in array2)
+			foreach (Customer customer in customers)
 			{
-				Customer customer2 = new Customer();
-				customer2.tempCustID = customer.tempCustID;
-				customer2.tempCustTitle = customer.tempCustTitle;
-				customer2.tempCustFirstName = customer.tempCustFirstName;
-				customer2.tempCustLastName = customer.tempCustLastName;
-				customer2.tempCustEmail = customer.tempCustEmail;
-				customer2.tempCustPhone = customer.tempCustPhone;
-				list.Add(customer2);
+				Customer customerCopy = new Customer();
+				customerCopy.tempCustID = customer.tempCustID;
+				customerCopy.tempCustTitle = customer.tempCustTitle;
+				customerCopy.tempCustFirstName = customer.tempCustFirstName;
+				customerCopy.tempCustLastName = customer.tempCustLastName;
+				customerCopy.tempCustEmail = customer.tempCustEmail;
+				customerCopy.tempCustPhone = customer.tempCustPhone;
+				list.Add(customerCopy);
 			}
 			return list;
 		}
@@ -82,18 +80,17 @@ namespace WCFServiceWebRole1
 		{
 			generateCityData();
 			List<City> list = new List<City>();
-			City[] array = (from city in cityData
+			City[] cities = (from city in cityData
 			select city).ToArray();
-			City[] array2 = array;
-			foreach (City city in array2)
+			foreach (City city in cities)
 			{
-				City city2 = new City();
-				city2.cityName = city.cityName;
-				city2.storename = city.storename;
-				city2.storeLatitude = city.storeLatitude;
-				city2.storeLongitude = city.storeLongitude;
-				city2.storeRating = city.storeRating;
-				list.Add(city2);
+				City cityCopy = new City();
+				cityCopy.cityName = city.cityName;
+				cityCopy.storename = city.storename;
+				cityCopy.storeLatitude = city.storeLatitude;
+				cityCopy.storeLongitude = city.storeLongitude;
+				cityCopy.storeRating = city.storeRating;
+				list.Add(cityCopy);
 			}
 			return list;
 		}
@@ -105,16 +102,15 @@ namespace WCFServiceWebRole1
 		{
 			generatePopulationData();
 			List<Population> list = new List<Population>();
-			Population[] array = (from city in populationData
+			Population[] populations = (from city in populationData
 			select city).ToArray();
-			Population[] array2 = array;
-			foreach (Population population in array2)
+			foreach (Population population in populations)
 			{
-				Population population2 = new Population();
-				population2.cityID = population.cityID;
-				population2.cityName = population.cityName;
-				population2.cityPopulation = population.cityPopulation;
-				list.Add(population2);
+				Population populationCopy = new Population();
+				populationCopy.cityID = population.cityID;
+				populationCopy.cityName = population.cityName;
+				populationCopy.cityPopulation = population.cityPopulation;
+				list.Add(populationCopy);
 			}
 			return list;
 		}
@@ -127,7 +123,7 @@ namespace WCFServiceWebRole1
 		public List<CrimeData> getCrimeData()
 		{
 			WebRequest webRequest = WebRequest.Create(myDallasURL);
-			webRequest.Credentials = new NetworkCredential(myAccountKey, myUniqueUserId);
+			webRequest.Credentials = new NetworkCredential(myUniqueUserId, myAccountKey);
 			// GetResponse throws a WebException on an error status or a network failure, and
 			// nothing here catches it.
 			// The response, its stream and the reader are disposed when the method is left, also
@@ -145,30 +141,30 @@ namespace WCFServiceWebRole1
 			XNamespace nsValue = "http://schemas.microsoft.com/ado/2007/08/dataservices";
 			// Each lookup follows entry, content, properties and then the field. If an entry lacks
 			// any of these elements, Element returns null and reading Value throws.
-			IEnumerable<CrimeData> enumerable = from q in xDocument.Descendants(nsContent + "entry")
+			IEnumerable<CrimeData> parsedRows = from q in xDocument.Descendants(nsContent + "entry")
 			select new CrimeData
 			{
-				City = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "City").Value.ToString(),
-				Year = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "Year").Value.ToString(),
-				Population = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "Population").Value.ToString(),
-				ViolentCrime = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "ViolentCrime").Value.ToString(),
-				Robbery = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "Robbery").Value.ToString(),
-				PropertyCrime = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "PropertyCrime").Value.ToString(),
-				Burglary = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "Burglary").Value.ToString()
+				City = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "City").Value,
+				Year = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "Year").Value,
+				Population = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "Population").Value,
+				ViolentCrime = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "ViolentCrime").Value,
+				Robbery = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "Robbery").Value,
+				PropertyCrime = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "PropertyCrime").Value,
+				Burglary = q.Element(nsContent + "content").Element(nsProperties + "properties").Element(nsValue + "Burglary").Value
 			};
 			// Running the query here makes the parsing happen now. Each parsed row is copied into
 			// the list field, which is returned directly.
-			foreach (CrimeData item2 in enumerable)
+			foreach (CrimeData parsedRow in parsedRows)
 			{
 				CrimeData item = new CrimeData
 				{
-					City = item2.City,
-					Year = item2.Year,
-					Population = item2.Population,
-					ViolentCrime = item2.ViolentCrime,
-					Robbery = item2.Robbery,
-					PropertyCrime = item2.PropertyCrime,
-					Burglary = item2.Burglary
+					City = parsedRow.City,
+					Year = parsedRow.Year,
+					Population = parsedRow.Population,
+					ViolentCrime = parsedRow.ViolentCrime,
+					Robbery = parsedRow.Robbery,
+					PropertyCrime = parsedRow.PropertyCrime,
+					Burglary = parsedRow.Burglary
 				};
 				// Rows are added to the list field, not to a local list, so the result includes
 				// whatever that field already held.
@@ -185,8 +181,7 @@ namespace WCFServiceWebRole1
 		/// </summary>
 		public int getRate()
 		{
-			int result = 5;
-			return result;
+			return 5;
 		}
 
 		/// <summary>
@@ -195,18 +190,17 @@ namespace WCFServiceWebRole1
 		/// </summary>
 		public double[] getDailyInterestRate()
 		{
-			double num = 0.0;
-			num = getTheDailyInterestRate();
+			double rate = getTheDailyInterestRate();
 			// Worked numbers with a base of 0.13: 0.37, 0.57, 0.76, 0.93, 1.09, 1.22. These are
 			// subject to ordinary double rounding.
 			return new double[6]
 			{
-				num = num + 0.24,
-				num = num + 0.2,
-				num = num + 0.19,
-				num = num + 0.17,
-				num = num + 0.16,
-				num = num + 0.13
+				rate = rate + 0.24,
+				rate = rate + 0.2,
+				rate = rate + 0.19,
+				rate = rate + 0.17,
+				rate = rate + 0.16,
+				rate = rate + 0.13
 			};
 		}
 
@@ -215,8 +209,7 @@ namespace WCFServiceWebRole1
 		/// </summary>
 		private double getTheDailyInterestRate()
 		{
-			double result = 0.13;
-			return result;
+			return 0.13;
 		}
 
 		/// <summary>
