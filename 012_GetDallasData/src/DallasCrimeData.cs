@@ -8,8 +8,8 @@ namespace GetDallasData
 {
     public class DallasCrimeData : IDallasCrimeData
     {
-        string myAccountKey = "crime.user@mail.example";
-        string myUniqueUserId = "YOUR_ACCOUNT_KEY";
+        string myUniqueUserId = "crime.user@mail.example";
+        string myAccountKey = "YOUR_ACCOUNT_KEY";
 
         string myDallasURL = System.Configuration.ConfigurationManager.AppSettings["myDallasURL"] ?? "https://api.datamarket.azure.com/Data.ashx/data.gov/Crimes/CityCrime";
 
@@ -20,7 +20,7 @@ namespace GetDallasData
             // an OData string literal doubles its quotes
             string filter = string.IsNullOrEmpty(stateFilter) ? "" : "$filter=" + System.Uri.EscapeDataString("State eq '" + stateFilter.Replace("'", "''") + "'") + "&";
             WebRequest request = WebRequest.Create(myDallasURL + "?" + filter + "$top=100");
-            request.Credentials = new NetworkCredential(myAccountKey, myUniqueUserId);
+            request.Credentials = new NetworkCredential(myUniqueUserId, myAccountKey);
 
             using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
             {
@@ -35,34 +35,34 @@ namespace GetDallasData
                         XNamespace nsValue = "http://schemas.microsoft.com/ado/2007/08/dataservices";
 
                         // Return a collection of CrimeData objects
-                        var resultProducts = from q in recentResults.Descendants(nsContent + "entry")
+                        var crimeDataQuery = from q in recentResults.Descendants(nsContent + "entry")
                                              select new CrimeData()
                                              {
                                                 // the elements are accessed by name
                                                  City = q.Element(nsContent + "content")
                                                       .Element(nsProperties + "properties")
-                                                      .Element(nsValue + "City").Value.ToString(),
+                                                      .Element(nsValue + "City").Value,
                                                    Year = q.Element(nsContent + "content")
                                                        .Element(nsProperties + "properties")
-                                                       .Element(nsValue + "Year").Value.ToString(),
+                                                       .Element(nsValue + "Year").Value,
                                                     Population = q.Element(nsContent + "content")
                                                        .Element(nsProperties + "properties")
-                                                       .Element(nsValue + "Population").Value.ToString(),
+                                                       .Element(nsValue + "Population").Value,
                                                     ViolentCrime = q.Element(nsContent + "content")
                                                       .Element(nsProperties + "properties")
-                                                      .Element(nsValue + "ViolentCrime").Value.ToString(), 
+                                                      .Element(nsValue + "ViolentCrime").Value, 
                                                     Robbery = q.Element(nsContent + "content")
                                                        .Element(nsProperties + "properties")
-                                                       .Element(nsValue + "Robbery").Value.ToString(),
+                                                       .Element(nsValue + "Robbery").Value,
                                                     PropertyCrime = q.Element(nsContent + "content")
                                                        .Element(nsProperties + "properties")
-                                                       .Element(nsValue + "PropertyCrime").Value.ToString(),
+                                                       .Element(nsValue + "PropertyCrime").Value,
                                                     Burglary = q.Element(nsContent + "content")
                                                        .Element(nsProperties + "properties")
-                                                       .Element(nsValue + "Burglary").Value.ToString()
+                                                       .Element(nsValue + "Burglary").Value
                                              };
 
-                        foreach (CrimeData crime in resultProducts)
+                        foreach (CrimeData crime in crimeDataQuery)
                         {
                             crimeData.Add(crime);
                         }
