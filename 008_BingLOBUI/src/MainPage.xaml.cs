@@ -97,18 +97,18 @@ namespace Bing_LOB_UI
                 // Fields are read by position in FieldValues, not by internal name, so slots 3 to
                 // 8 must stay name, address, phone, latitude, longitude, hours in that order. A
                 // null value in any slot throws on ToString.
-                storeDetails.StoreName = ((Dictionary<string, Object>)storeItem.FieldValues).ElementAt(3).Value.ToString();
-                storeDetails.StoreAddress = ((Dictionary<string, Object>)storeItem.FieldValues).ElementAt(4).Value.ToString();
-                storeDetails.StorePhone = ((Dictionary<string, Object>)storeItem.FieldValues).ElementAt(5).Value.ToString();
-                storeDetails.StoreHours = ((Dictionary<string, Object>)storeItem.FieldValues).ElementAt(8).Value.ToString();
-                storeDetails.StoreLocation = new Location(Convert.ToDouble(((Dictionary<string, Object>)storeItem.FieldValues).ElementAt(6).Value.ToString()), Convert.ToDouble(((Dictionary<string, Object>)storeItem.FieldValues).ElementAt(7).Value.ToString()));
+                storeDetails.StoreName = storeItem.FieldValues.ElementAt(3).Value.ToString();
+                storeDetails.StoreAddress = storeItem.FieldValues.ElementAt(4).Value.ToString();
+                storeDetails.StorePhone = storeItem.FieldValues.ElementAt(5).Value.ToString();
+                storeDetails.StoreHours = storeItem.FieldValues.ElementAt(8).Value.ToString();
+                storeDetails.StoreLocation = new Location(Convert.ToDouble(storeItem.FieldValues.ElementAt(6).Value.ToString()), Convert.ToDouble(storeItem.FieldValues.ElementAt(7).Value.ToString()));
                 storeDetailsList.Add(storeDetails);
 
                 
                 StoreInfo storeInfo = new StoreInfo();
-                storeInfo.StoreName = ((Dictionary<string, Object>)storeItem.FieldValues).ElementAt(3).Value.ToString();
-                storeInfo.StoreAddress = ((Dictionary<string, Object>)storeItem.FieldValues).ElementAt(4).Value.ToString();
-                storeInfo.StorePhone = ((Dictionary<string, Object>)storeItem.FieldValues).ElementAt(5).Value.ToString();
+                storeInfo.StoreName = storeItem.FieldValues.ElementAt(3).Value.ToString();
+                storeInfo.StoreAddress = storeItem.FieldValues.ElementAt(4).Value.ToString();
+                storeInfo.StorePhone = storeItem.FieldValues.ElementAt(5).Value.ToString();
                 listOfStoreSummaries.Add(storeInfo);
 
             }
@@ -201,8 +201,7 @@ namespace Bing_LOB_UI
         private void btnZoomOnStore_Click(object sender, RoutedEventArgs e)
         {
             Location locationStore = new Location();
-            StoreInfo storeItemSelection = new StoreInfo();
-            storeItemSelection = (StoreInfo)lstStores.SelectedItem;
+            StoreInfo storeItemSelection = (StoreInfo)lstStores.SelectedItem;
             if (storeItemSelection == null)
             {
                 return;
