@@ -145,9 +145,6 @@ namespace ImageBlobStorage
             // get blob for the image blob using the full name as the file name extension
             CloudBlob currentImageBlob = this.azureBlobContainer.GetBlobReference(imageFileName + fileExtension);
 
-            // retrieve current HttpHeaders for current blob object
-            string currImageHttpHeaders = currentImageBlob.Attributes.Properties.ToString();
-
             // put file in the imagefiles container
             currentImageBlob.UploadFromStream(imageUploadControl.FileContent);
 

@@ -103,16 +103,6 @@ namespace Microsoft.WindowsAzure.StorageClient
         }
     }
 
-    public class BlobAttributes
-    {
-        internal BlobAttributes(Blob.BlobProperties properties)
-        {
-            Properties = properties;
-        }
-
-        public Blob.BlobProperties Properties { get; private set; }
-    }
-
     /// <summary>A blob; its Metadata is a NameValueCollection, so a missing key reads as null.</summary>
     public class CloudBlob : IListBlobItem
     {
@@ -135,11 +125,6 @@ namespace Microsoft.WindowsAzure.StorageClient
         public Blob.BlobProperties Properties
         {
             get { return blob.Properties; }
-        }
-
-        public BlobAttributes Attributes
-        {
-            get { return new BlobAttributes(blob.Properties); }
         }
 
         public void FetchAttributes()
