@@ -20,7 +20,7 @@ namespace SPSalesChartProject.SalesChart
             htmlObjectCode = "<object data='data:application/x-silverlight,' type='application/x-silverlight' width='1500' height='500'>"+
                                 "<param name='source' value='http://demo-server.example/XAPS/Chart_Sample.xap'/></object>";
 
-            this.Controls.Add(new LiteralControl(htmlObjectCode.ToString()));
+            this.Controls.Add(new LiteralControl(htmlObjectCode));
 
 
         }
